@@ -37,6 +37,6 @@ Console.WriteLine($"{ConnectResponse.Name}: {connect.PlayerCount} players, highs
 
 // A bullet's step toward a tank: does the segment it travels cross the tank's box?
 var tank = new CenterAxisBox { HalfWidth = 1, HalfHeight = 1 };
-var from = new Position(-2, 0);
-var to = from.MoveDirection(Math.PI / 2, 3);
+var from = new Position(0, 2);
+var to = from.MoveDirection(0, 3);
 Console.WriteLine($"bullet from ({from.X}, {from.Y}) to ({to.X}, {to.Y}) hits the tank: {tank.Overlaps(from, to)}");
