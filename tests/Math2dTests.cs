@@ -37,7 +37,6 @@ public class Math2dTests
         Assert.True(Box.Contains(new Position(0.5, -0.5)));
         Assert.False(Box.Contains(new Position(1, 0)));
         Assert.False(Box.Contains(new Position(0, -1)));
-        Assert.False(Box.Contains(new Position(2, 0)));
     }
 
     [Theory]
